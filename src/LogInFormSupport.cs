@@ -1,4 +1,3 @@
-using ZalleDor;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
